@@ -1,0 +1,5 @@
+local listener = CS.ByteDance.Union.UnionDownloadListener(item)
+listener:OnIdle()
+listener:OnDownloadActive(2048, 512, "game.apk", "Game")
+listener:OnDownloadPaused(2048, 1024, "game.apk", "Game")
+listener:OnDownloadFinished(2048, "game.apk", "Game")
