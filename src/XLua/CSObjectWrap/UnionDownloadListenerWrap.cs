@@ -18,12 +18,12 @@ namespace XLua.CSObjectWrap
 			// The 6 is the count of instance methods registered below, so keep it equal to the
 			// number of RegisterFunc calls when adding or removing one.
 			Utils.BeginObjectRegister(type, L, translator, 0, 6, 0, 0, -1);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "OnIdle", _m_OnIdle);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "OnDownloadActive", _m_OnDownloadActive);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "OnDownloadPaused", _m_OnDownloadPaused);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "OnDownloadFailed", _m_OnDownloadFailed);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "OnDownloadFinished", _m_OnDownloadFinished);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "OnInstalled", _m_OnInstalled);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnIdle", _m_OnIdle);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnDownloadActive", _m_OnDownloadActive);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnDownloadPaused", _m_OnDownloadPaused);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnDownloadFailed", _m_OnDownloadFailed);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnDownloadFinished", _m_OnDownloadFinished);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnInstalled", _m_OnInstalled);
 			
             Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
             // Passing __CreateInstance lets Lua scripts call the class as a constructor.
