@@ -21,8 +21,7 @@ namespace ByteDance.Union
 
         public void SetDislikeInteractionCallback(IDislikeInteractionListener listener)
         {
-            var obj = new DislikeInteractionCallback(listener);
-            ad.Call("setDislikeInteractionCallback", obj);
+            ad.Call("setDislikeInteractionCallback", new DislikeInteractionCallback(listener));
         }
     }
 }
